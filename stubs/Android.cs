@@ -29,6 +29,7 @@ namespace Android.Content
     }
 }
 
+// The app imports these two namespaces and uses nothing in them.
 namespace Android.Content.PM { class Namespace { } }
 
 namespace Android.Graphics { class Namespace { } }
