@@ -72,13 +72,13 @@ namespace ElreRix
 
         public class helloviewclient : WebViewClient
         {
-            public WebViewClient solvonor { get; set; }
+            public WebViewClient SystemClient { get; set; }
             public override bool ShouldOverrideUrlLoading(WebView view, string url)
             {
                 //پشتیبانی
                 if (url.StartsWith("tel:"))
                 {
-                    view.SetWebViewClient(solvonor);
+                    view.SetWebViewClient(SystemClient);
                     return true;
                 }
 
@@ -95,17 +95,17 @@ namespace ElreRix
                 //دکمه های شبکه های اجتماعی
                 if (url.StartsWith("https://t.me/"))
                 {
-                    view.SetWebViewClient(solvonor);
+                    view.SetWebViewClient(SystemClient);
                     return true;
                 }
                 if (url.StartsWith("https://wa.me/"))
                 {
-                    view.SetWebViewClient(solvonor);
+                    view.SetWebViewClient(SystemClient);
                     return true;
                 }
                 if (url.StartsWith("https://www.instagram.com/"))
                 {
-                    view.SetWebViewClient(solvonor);
+                    view.SetWebViewClient(SystemClient);
                     return true;
                 }
               
